@@ -7,11 +7,6 @@ using System.Windows.Forms;
 using System.Reflection;
 
 
-using IniFile;
-using FTP;
-using FTP_Frm;
-using Sensor_FTP;
-using CSV;
 
 namespace SV_SensorSettingTool
 {

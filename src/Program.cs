@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using IniFile;
 
 namespace SV_SensorSettingTool
 {
@@ -70,7 +69,7 @@ namespace SV_SensorSettingTool
                         {
                             appLog.WriteLine(msg);
 
-                            FormFunction2 frmFunc = new FormFunction2();
+                            FormFunction frmFunc = FormFunction.mInstance;
                             frmFunc.TopMostMessageBox(msg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
                         else
@@ -92,7 +91,7 @@ namespace SV_SensorSettingTool
                         string errmsg = "複数の起動はできません。";
 
                         //＜【改】エラーメッセージ表示＞
-                        FormFunction2 frmFunc = new FormFunction2();
+                        FormFunction frmFunc = FormFunction.mInstance;
                         frmFunc.TopMostMessageBox(errmsg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
@@ -105,7 +104,7 @@ namespace SV_SensorSettingTool
                                 ex.Message);
                 appLog.WriteLine(errmsg);
 
-                FormFunction2 frmFunc = new FormFunction2();
+                FormFunction frmFunc = FormFunction.mInstance;
                 frmFunc.TopMostMessageBox(errmsg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 

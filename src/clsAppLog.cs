@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using IniFile;
 
 namespace SV_SensorSettingTool
 {

@@ -1953,6 +1953,7 @@ namespace SV_SensorSettingTool
             this.Name = "FormSetting";
             this.Text = "ＳＶセンサ設定ツール：情報入力画面";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSetting_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormSetting_FormClosing);
             this.Load += new System.EventHandler(this.FormSetting_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPCS_Setting0)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPCS_Setting1)).EndInit();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using MyLib;
 using System.Drawing.Imaging;
 using Velravan.Windows.Forms;
 using System.Linq;
@@ -112,7 +111,7 @@ namespace SV_SensorSettingTool
                                         List<List<string>> mergeList = new List<List<string>>();
 
                                         /* ftpからsystem_status.txtファイルを取得して必要なところからデータを読み出す */
-                                        clsFtpTool.mInstance.GetSystemStatus(ref mergeList, ref sv_model, ref sv_serial, ref fw_version, ref tmpStrFtpError);
+                                        clsFtpTool.mInstance.GetSystemStatus(ref mergeList, ref sv_serial, ref fw_version, ref sv_model, ref tmpStrFtpError);
                                     }
                                 }
                             }
