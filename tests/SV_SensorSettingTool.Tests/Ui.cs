@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -82,11 +83,14 @@ namespace SV_SensorSettingTool.Tests
 
     /// <summary>
     /// ツール本体（Program.Main）をSTAスレッドで起動し、画面を利用者と同じように操作する
+    /// （Mono の WinForms は最初の画面スレッドに非同期通知を送るため、起動は常に同じスレッドで行う）
     /// </summary>
-    public sealed class App
+    public sealed class App : IDisposable
     {
         public static readonly string RunDir = Path.Combine(Path.GetTempPath(), "sv_tool_" + Guid.NewGuid().ToString("N"));
-        private readonly Thread mThread;
+        private static readonly BlockingCollection<Action> Runs = new BlockingCollection<Action>();
+        private static readonly MethodInfo Main = typeof(FormMain).Assembly.GetType("SV_SensorSettingTool.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly ManualResetEvent mEnded = new ManualResetEvent(false);
 
         static App()
         {
@@ -100,21 +104,61 @@ namespace SV_SensorSettingTool.Tests
             p.WaitForExit();
             File.Delete(plain);
             Directory.SetCurrentDirectory(RunDir);
+
+            Thread ui = new Thread(() =>
+            {
+                foreach (Action run in Runs.GetConsumingEnumerable())
+                {
+                    run();
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
         }
 
-        public App(params string[] args)
+        /// <summary> 起動する（secondCopy: 画面スレッドとは別のスレッドで、もう一つ起動する） </summary>
+        public App(string[] args, bool secondCopy)
         {
-            FormMain.mbConnectOK = false;
-            MethodInfo main = typeof(FormMain).Assembly.GetType("SV_SensorSettingTool.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            mThread = new Thread(() => main.Invoke(null, new object[] { args }));
-            mThread.SetApartmentState(ApartmentState.STA);
-            mThread.Start();
+            Action run = () =>
+            {
+                Main.Invoke(null, new object[] { args });
+                mEnded.Set();
+            };
+            if (secondCopy)
+            {
+                Thread t = new Thread(() => run());
+                t.SetApartmentState(ApartmentState.STA);
+                t.Start();
+            }
+            else
+            {
+                FormMain.mbConnectOK = false;
+                Runs.Add(run);
+            }
+        }
+
+        public App(params string[] args) : this(args, false)
+        {
+        }
+
+        /// <summary> テストが途中で失敗しても、開いている画面を閉じてプログラムを終わらせる </summary>
+        public void Dispose()
+        {
+            for (int i = 0; i < 20 && !Ended(0); i++)
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    f.BeginInvoke((Action)f.Close);
+                }
+                Ended(1);
+            }
         }
 
         /// <summary> プログラムの終了を待つ </summary>
         public bool Ended(int sec = 30)
         {
-            return mThread.Join(sec * 1000);
+            return mEnded.WaitOne(sec * 1000);
         }
 
         /// <summary> 条件に合う画面が開くのを待つ </summary>
@@ -128,6 +172,8 @@ namespace SV_SensorSettingTool.Tests
                     Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.IsHandleCreated && x.Visible && match(x));
                     if (f != null)
                     {
+                        // 画面スレッドを一巡させ、Load の処理が終わってから返す
+                        f.Invoke((Action)(() => { }));
                         return f;
                     }
                 }
@@ -212,9 +258,8 @@ namespace SV_SensorSettingTool.Tests
         }
 
         /// <summary> TOP画面で接続し、設定画面を開く </summary>
-        public static FormSetting OpenSetting(out App app, string mode)
+        public FormSetting OpenSetting()
         {
-            app = new App(mode);
             FormMain main = WaitForm<FormMain>();
             Click(main, "buttonConnect");
             WaitUntil(main, () => ((Button)Field(main, "buttonSetting")).Visible);

@@ -1,0 +1,39 @@
+using System.IO;
+using Xunit;
+
+namespace SV_SensorSettingTool.Tests
+{
+    /// <summary> 起動（-normal / -admin、引数なし、多重起動） </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void StartArgumentDecidesAndTempIniIsRemovedAtExit()
+        {
+            using (App app = new App())
+            {
+                Assert.Equal("単独では起動できません。\r\n起動方法を確認してください。", App.Answer());
+                Assert.True(app.Ended());
+            }
+            using (App app = new App("-other"))
+            {
+                Assert.Equal("起動方法を確認してください。", App.Answer());
+                Assert.True(app.Ended());
+            }
+            using (App app = new App("-admin"))
+            {
+                FormMain main = App.WaitForm<FormMain>();
+                // 暗号化設定ファイルから復号した設定を読んでいる
+                Assert.Equal("ftp://127.0.0.1", FormMain.mFtpRoot);
+                Assert.True(File.Exists(FormMain.SETTING_FILE));
+
+                App second = new App(new[] { "-normal" }, true);
+                Assert.Equal("複数の起動はできません。", App.Answer());
+                Assert.True(second.Ended());
+
+                App.Do(main, main.Close);
+                Assert.True(app.Ended());
+                Assert.False(File.Exists(FormMain.SETTING_FILE));
+            }
+        }
+    }
+}
