@@ -169,10 +169,10 @@ namespace SV_SensorSettingTool.Tests
             {
                 try
                 {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.IsHandleCreated && x.Visible && match(x));
+                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.IsHandleCreated && !x.IsDisposed && x.Visible && match(x));
                     if (f != null)
                     {
-                        // 画面スレッドを一巡させ、Load の処理が終わってから返す
+                        // 画面スレッドを一巡させてから返す
                         f.Invoke((Action)(() => { }));
                         return f;
                     }
@@ -207,6 +207,11 @@ namespace SV_SensorSettingTool.Tests
             Form box = WaitForm(f => f.GetType().Name == "MessageBoxForm", sec);
             string text = (string)Field(box, "msgbox_text");
             box.Invoke((Action)(() => box.DialogResult = answer));
+            // 閉じ終わるまで待つ（モーダルの間は他の画面が閉じられない）
+            while (Application.OpenForms.Cast<Form>().Contains(box))
+            {
+                Thread.Sleep(50);
+            }
             return text;
         }
 
@@ -264,7 +269,10 @@ namespace SV_SensorSettingTool.Tests
             Click(main, "buttonConnect");
             WaitUntil(main, () => ((Button)Field(main, "buttonSetting")).Visible);
             Click(main, "buttonSetting");
-            return WaitForm<FormSetting>();
+            FormSetting f = WaitForm<FormSetting>();
+            // Load の最後（センサ交換タブの初期化）まで済むのを待つ（Load 中のコンボボックス更新で呼び出しが先に処理されるため）
+            WaitUntil(f, () => Field(f, "SensorChange_sv_com0_confFile") == Field(Field(f, "sv_com0_confFile"), "confFile"));
+            return f;
         }
 
         /// <summary> 設定画面のタブを選ぶ </summary>
