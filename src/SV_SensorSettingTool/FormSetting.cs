@@ -344,7 +344,7 @@ namespace SV_SensorSettingTool
                             {
                                 infoCheck(aLocalFile, ref aNowDate, ref aRet);
                                 labelResult3.Text = aNowDate;
-                                if (aRet != "")
+                                if (aRet != "" || aNowDate != "OK")
                                 {
                                     aerr = "データ送信テスト" + aRet;
                                 }

@@ -22,8 +22,7 @@ namespace SV_SensorSettingTool.Tests
                 App.WaitUntil(main, () => ((Button)App.Field(main, "buttonSetting")).Visible);
                 Assert.Equal("SV2026000123", App.Text(main, "labelSerial"));
                 Assert.Equal("1.23", App.Text(main, "labelFW_Version"));
-                App.Do(main, main.Close);
-                Assert.True(app.Ended());
+                Assert.True(app.End(main));
             }
         }
 
@@ -37,8 +36,7 @@ namespace SV_SensorSettingTool.Tests
                 Assert.Equal("ＳＶセンサに接続できませんでした。", App.Answer());
                 App.WaitUntil(main, () => ((Button)App.Field(main, "buttonConnect")).Visible);
                 Assert.False(App.Get<Button>(main, "buttonSetting").Visible);
-                App.Do(main, main.Close);
-                Assert.True(app.Ended());
+                Assert.True(app.End(main));
             }
         }
 
@@ -54,8 +52,7 @@ namespace SV_SensorSettingTool.Tests
                 {
                     Assert.True(Directory.Exists(Path.Combine(App.RunDir, "SV2026000123", dir)));
                 }
-                App.Click(setting, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(setting));
             }
         }
 
@@ -97,8 +94,7 @@ namespace SV_SensorSettingTool.Tests
                 sensor.Stop();
                 Assert.Equal(DialogResult.Retry, Wait(setting, conf, "config_complete.info", "", 2));
 
-                App.Click(setting, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(setting));
             }
         }
 
@@ -124,8 +120,7 @@ namespace SV_SensorSettingTool.Tests
                 clsFtpTool.mInstance.PutFtpFile(FormMain.mFtpRoot + "/conf/x.req", clsFileName.mInstance.config_send.UpLoadReq(true), ref msg);
                 Assert.NotEqual("", msg);
 
-                App.Click(setting, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(setting));
             }
         }
     }

@@ -56,8 +56,7 @@ namespace SV_SensorSettingTool.Tests
                     Assert.Contains("Command=B_TCP\n", conf);
                     Assert.Contains("ID=3:20,5:21\n", conf);
                     Assert.Contains("Eth1=192.168.1.11:502\nEth2=192.168.1.12:502\nEth3=\n", conf);
-                    App.Click(f, "buttonEnd");
-                    Assert.True(app.Ended());
+                    Assert.True(app.End(f));
                 }
 
                 // 設定画面を開き直すと、登録したPCSが表示される
@@ -69,8 +68,7 @@ namespace SV_SensorSettingTool.Tests
                     Assert.Equal(5, App.Get<ComboBox>(f, "comboBoxPCS2_Station").SelectedIndex);
                     Assert.Equal(1, App.Get<ComboBox>(f, "comboBoxPCS2_Type").SelectedIndex);
                     Assert.Equal("192.168.1.12:502", App.Text(f, "textBoxPCS2_Eth"));
-                    App.Click(f, "buttonEnd");
-                    Assert.True(app.Ended());
+                    Assert.True(app.End(f));
                 }
             }
         }
@@ -90,8 +88,7 @@ namespace SV_SensorSettingTool.Tests
                     Assert.Equal("確認", App.Text(f, "buttonConfirm"));
                 }
                 Assert.Contains("ID=1:10,2:10,3:11\n", sensor.Read("system/sv_com0.conf"));
-                App.Click(f, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(f));
             }
         }
 
@@ -134,8 +131,7 @@ namespace SV_SensorSettingTool.Tests
                 Assert.Contains("REC_Start_Time=06:30\n", system);
                 Assert.Contains("SND_Cycle=10\n", system);
                 Assert.Contains("ID=1:10,2:10,3:11\n", sensor.Read("system/sv_com0.conf"));
-                App.Click(f, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(f));
             }
         }
 
@@ -182,8 +178,7 @@ namespace SV_SensorSettingTool.Tests
                 Assert.Equal("コンフィグ更新に失敗しました。", App.Answer());
                 Assert.Equal("NG\n", sensor.Read("conf/config_result.res"));
                 Assert.True(Selected(f, "tabPagePCS"));
-                App.Click(f, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(f));
             }
         }
     }

@@ -30,8 +30,7 @@ namespace SV_SensorSettingTool.Tests
                 Assert.Equal("複数の起動はできません。", App.Answer());
                 Assert.True(second.Ended());
 
-                App.Do(main, main.Close);
-                Assert.True(app.Ended());
+                Assert.True(app.End(main));
                 Assert.False(File.Exists(FormMain.SETTING_FILE));
             }
         }

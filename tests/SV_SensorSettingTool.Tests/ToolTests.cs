@@ -37,8 +37,7 @@ namespace SV_SensorSettingTool.Tests
                 sensor.Write("system/sv_com0.conf", sensor.Read("system/sv_com0.conf").Replace("ID=1:10,2:10,3:11", "ID="));
                 App.Click(f, "buttonTest");
                 Assert.Equal("通信テストに失敗しました。", App.Answer());
-                App.Click(f, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(f));
             }
         }
 
@@ -78,8 +77,7 @@ namespace SV_SensorSettingTool.Tests
                 App.Click(f, "buttonFW_UpdateExecute");
                 Assert.Contains("(送信:firm_v9_9_9.bin/受信:9.99)", App.Answer(DialogResult.OK, 120));
                 Assert.Contains("FW_Version=9.99", sensor.Read("system/system_status.txt"));
-                App.Click(f, "buttonEnd");
-                Assert.True(app.Ended());
+                Assert.True(app.End(f));
             }
         }
 
@@ -120,8 +118,7 @@ namespace SV_SensorSettingTool.Tests
                 {
                     FormSetting f = app.OpenSetting();
                     Assert.False((bool)f.Invoke((Func<bool>)(() => App.Get<TabControl>(f, "tabControlSetting").TabPages.Contains((TabPage)App.Field(f, "tabPageSensorChange")))));
-                    App.Click(f, "buttonEnd");
-                    Assert.True(app.Ended());
+                    Assert.True(app.End(f));
                 }
                 using (App app = new App("-admin"))
                 {
@@ -142,8 +139,7 @@ namespace SV_SensorSettingTool.Tests
                     string sv = sensor.Read("system/sv_com0.conf");
                     Assert.Contains("ID=1:20,2:21\n", sv);
                     Assert.Contains("Eth1=10.0.0.1:502\nEth2=10.0.0.2:502\nEth3=\n", sv);
-                    App.Click(f, "buttonEnd");
-                    Assert.True(app.Ended());
+                    Assert.True(app.End(f));
                 }
             }
         }

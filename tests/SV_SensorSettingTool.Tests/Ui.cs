@@ -155,6 +155,27 @@ namespace SV_SensorSettingTool.Tests
             }
         }
 
+        /// <summary> 終了ボタン（TOP画面は閉じる）で終わらせる。利用者と同じく、終わらなければもう一度押す </summary>
+        public bool End(Form f)
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                if (f is FormSetting)
+                {
+                    Click(f, "buttonEnd");
+                }
+                else
+                {
+                    f.BeginInvoke((Action)f.Close);
+                }
+                if (Ended(10))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary> プログラムの終了を待つ </summary>
         public bool Ended(int sec = 30)
         {
@@ -207,11 +228,12 @@ namespace SV_SensorSettingTool.Tests
             Form box = WaitForm(f => f.GetType().Name == "MessageBoxForm", sec);
             string text = (string)Field(box, "msgbox_text");
             box.Invoke((Action)(() => box.DialogResult = answer));
-            // 閉じ終わるまで待つ（モーダルの間は他の画面が閉じられない）
+            // 閉じ終わるまで待つ（モーダルの間は他の画面が操作できない）
             while (Application.OpenForms.Cast<Form>().Contains(box))
             {
                 Thread.Sleep(50);
             }
+            Thread.Sleep(300);
             return text;
         }
 
@@ -227,10 +249,12 @@ namespace SV_SensorSettingTool.Tests
             }));
         }
 
-        /// <summary> ボタンを押す（押した後の処理は待たない） </summary>
+        /// <summary> ボタンが押せるようになったら押す（押した後の処理は待たない） </summary>
         public static void Click(Form f, string button)
         {
-            f.BeginInvoke((Action)(() => ((Button)Field(f, button)).PerformClick()));
+            Button b = (Button)Field(f, button);
+            WaitUntil(f, () => b.CanSelect);
+            f.BeginInvoke((Action)b.PerformClick);
         }
 
         /// <summary> 画面のスレッドで操作する </summary>
