@@ -147,9 +147,15 @@ namespace SV_SensorSettingTool.Tests
         {
             for (int i = 0; i < 20 && !Ended(0); i++)
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                try
                 {
-                    f.BeginInvoke((Action)f.Close);
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        f.BeginInvoke((Action)f.Close);
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
                 Ended(1);
             }
