@@ -26,11 +26,6 @@ namespace SV_SensorSettingTool.Tests
             });
         }
 
-        private static bool Selected(FormSetting f, string page)
-        {
-            return ((TabControl)App.Field(f, "tabControlSetting")).SelectedTab == App.Field(f, page);
-        }
-
         [Fact]
         public void PcsSettingsConfirmReturnRegisterAndShowAgain()
         {
@@ -51,7 +46,7 @@ namespace SV_SensorSettingTool.Tests
                     App.Click(f, "buttonConfirm");
                     App.WaitUntil(f, () => App.Field(f, "buttonConfirm").ToString().EndsWith("登録"));
                     App.Click(f, "buttonConfirm");
-                    App.WaitUntil(f, () => Selected(f, "tabPageCommunicateTest"));
+                    App.WaitUntil(f, () => App.Selected(f, "tabPageCommunicateTest"));
                     string conf = sensor.Read("system/sv_com0.conf");
                     Assert.Contains("Command=B_TCP\n", conf);
                     Assert.Contains("ID=3:20,5:21\n", conf);
@@ -99,25 +94,23 @@ namespace SV_SensorSettingTool.Tests
             using (App app = new App("-admin"))
             {
                 FormSetting f = app.OpenSetting();
-                TabControl tabs = App.Get<TabControl>(f, "tabControlSetting");
-                Func<string, bool> shown = page => (bool)f.Invoke((Func<bool>)(() => tabs.TabPages.Contains((TabPage)App.Field(f, page))));
                 Assert.Equal("次へ", App.Text(f, "buttonConfirm"));
-                Assert.True(shown("tabPageSensorChange"));
+                Assert.True(App.Shown(f, "tabPageSensorChange"));
 
                 App.Click(f, "buttonConfirm");
-                App.WaitUntil(f, () => shown("tabPageMaintenance2") && !shown("tabPagePCS"));
+                App.WaitUntil(f, () => App.Shown(f, "tabPageMaintenance2") && !App.Shown(f, "tabPagePCS"));
                 Assert.Equal("A_RTU", App.Text(f, "textBoxCommand"));
                 App.Click(f, "buttonMainenance2Next");
-                App.WaitUntil(f, () => shown("tabPageMaintenance3") && !shown("tabPageMaintenance2"));
+                App.WaitUntil(f, () => App.Shown(f, "tabPageMaintenance3") && !App.Shown(f, "tabPageMaintenance2"));
                 App.Click(f, "buttonMainenance3Return");
-                App.WaitUntil(f, () => shown("tabPageMaintenance2") && !shown("tabPageMaintenance3"));
+                App.WaitUntil(f, () => App.Shown(f, "tabPageMaintenance2") && !App.Shown(f, "tabPageMaintenance3"));
                 App.Click(f, "buttonMainenance2Return");
-                App.WaitUntil(f, () => shown("tabPagePCS") && !shown("tabPageMaintenance2"));
+                App.WaitUntil(f, () => App.Shown(f, "tabPagePCS") && !App.Shown(f, "tabPageMaintenance2"));
 
                 App.Click(f, "buttonConfirm");
-                App.WaitUntil(f, () => shown("tabPageMaintenance2"));
+                App.WaitUntil(f, () => App.Shown(f, "tabPageMaintenance2"));
                 App.Click(f, "buttonMainenance2Next");
-                App.WaitUntil(f, () => shown("tabPageMaintenance3"));
+                App.WaitUntil(f, () => App.Shown(f, "tabPageMaintenance3"));
                 App.Do(f, () =>
                 {
                     ((TextBox)App.Field(f, "textBoxNTP_Server")).Text = "ntp.example.jp";
@@ -125,7 +118,7 @@ namespace SV_SensorSettingTool.Tests
                     ((ComboBox)App.Field(f, "comboBoxSND_Cycle")).SelectedIndex = 1;
                 });
                 App.Click(f, "buttonMainenance3Regist");
-                App.WaitUntil(f, () => Selected(f, "tabPageCommunicateTest"));
+                App.WaitUntil(f, () => App.Selected(f, "tabPageCommunicateTest"));
                 Assert.Contains("NTP_Server=ntp.example.jp\n", sensor.Read("system/solarsystem.conf"));
                 string system = sensor.Read("system/system.conf");
                 Assert.Contains("REC_Start_Time=06:30\n", system);
@@ -177,7 +170,7 @@ namespace SV_SensorSettingTool.Tests
                 App.Click(f, "buttonConfirm");
                 Assert.Equal("コンフィグ更新に失敗しました。", App.Answer());
                 Assert.Equal("NG\n", sensor.Read("conf/config_result.res"));
-                Assert.True(Selected(f, "tabPagePCS"));
+                Assert.True(App.Selected(f, "tabPagePCS"));
                 Assert.True(app.End(f));
             }
         }

@@ -10,11 +10,6 @@ namespace SV_SensorSettingTool.Tests
     /// <summary> 通信テスト・ＦＷアップデート・センサ交換 </summary>
     public class ToolTests
     {
-        private static bool Selected(FormSetting f, string page)
-        {
-            return ((TabControl)App.Field(f, "tabControlSetting")).SelectedTab == App.Field(f, page);
-        }
-
         [Fact]
         public void CommunicationTestShowsPcsTableOrFailsWithoutPcs()
         {
@@ -117,7 +112,7 @@ namespace SV_SensorSettingTool.Tests
                 using (App app = new App("-normal"))
                 {
                     FormSetting f = app.OpenSetting();
-                    Assert.False((bool)f.Invoke((Func<bool>)(() => App.Get<TabControl>(f, "tabControlSetting").TabPages.Contains((TabPage)App.Field(f, "tabPageSensorChange")))));
+                    Assert.False(App.Shown(f, "tabPageSensorChange"));
                     Assert.True(app.End(f));
                 }
                 using (App app = new App("-admin"))
@@ -133,7 +128,7 @@ namespace SV_SensorSettingTool.Tests
                     Choose(f, "buttonSensorChangeFileDialog", "change.conf");
                     App.WaitUntil(f, () => ((Button)App.Field(f, "buttonSensorChangeExecute")).Enabled);
                     App.Click(f, "buttonSensorChangeExecute");
-                    App.WaitUntil(f, () => Selected(f, "tabPageCommunicateTest"));
+                    App.WaitUntil(f, () => App.Selected(f, "tabPageCommunicateTest"));
                     Assert.Contains("NTP_Server=ntp.change.jp\n", sensor.Read("system/solarsystem.conf"));
                     Assert.Contains("REC_Start_Time=07:00\nREC_Stop_Time=18:00\nSND_Cycle=60\n", sensor.Read("system/system.conf"));
                     string sv = sensor.Read("system/sv_com0.conf");

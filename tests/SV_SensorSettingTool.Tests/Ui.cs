@@ -305,6 +305,18 @@ namespace SV_SensorSettingTool.Tests
             return f;
         }
 
+        /// <summary> 設定画面のタブが選ばれているか（画面のスレッドで呼ぶ） </summary>
+        public static bool Selected(FormSetting f, string page)
+        {
+            return ((TabControl)Field(f, "tabControlSetting")).SelectedTab == Field(f, page);
+        }
+
+        /// <summary> 設定画面にタブが表示されているか </summary>
+        public static bool Shown(FormSetting f, string page)
+        {
+            return (bool)f.Invoke((Func<bool>)(() => ((TabControl)Field(f, "tabControlSetting")).TabPages.Contains((TabPage)Field(f, page))));
+        }
+
         /// <summary> 設定画面のタブを選ぶ </summary>
         public static void Tab(FormSetting f, string page)
         {
