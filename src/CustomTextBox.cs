@@ -441,7 +441,7 @@ namespace Velravan.Windows.Forms
 
 						int ret2 = System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(this.Text.Replace("\r\n", string.Empty));
 
-						if (ret2 != ret * 2)
+						if (ret == 0 || ret2 != ret * 2)
 						{
 							errorMessage = "全角で入力してください。";
 							isCheck = false;
@@ -494,7 +494,7 @@ namespace Velravan.Windows.Forms
 
 				case InputCheckedKind.HalfSizeKatakana:
 					{
-						Regex rg = new Regex(@"^[ｱ-ﾞ]+$");
+						Regex rg = new Regex(@"^[ｦ-ﾟ]+$");
 
 						if (rg.IsMatch(this.Text) == false)
 						{
@@ -654,7 +654,7 @@ namespace Velravan.Windows.Forms
 
 				case InputCheckedKind.Hhmm:
 					{
-						if (Hhmm_parse(this.Text) == false)
+						if (this.Text.Length == 0 || Hhmm_parse(this.Text) == false)
 						{
 							errorMessage = "時:分表記で入力してください。";
 							isCheck = false;
@@ -666,7 +666,7 @@ namespace Velravan.Windows.Forms
 					}
 				case InputCheckedKind.YYYYMMDDhhmmss:
 					{
-						if (YYYYMMDDhhmmss_parse(this.Text) == false)
+						if (this.Text.Length == 0 || YYYYMMDDhhmmss_parse(this.Text) == false)
 						{
 							errorMessage = "年.月.日-時:分:秒表記で入力してください。";
 							isCheck = false;
@@ -679,7 +679,7 @@ namespace Velravan.Windows.Forms
 					
 				case InputCheckedKind.IpAddress:
 					{
-						if (CheckIPAddress(this.Text) == false)
+						if (this.Text.Length == 0 || CheckIPAddress(this.Text) == false)
 						{
 							errorMessage = "IP(xxx.xxx.xxx.xxx)表記で入力してください。";
 							isCheck = false;

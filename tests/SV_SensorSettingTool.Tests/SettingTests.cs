@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Velravan.Windows.Forms;
 using Xunit;
 
 namespace SV_SensorSettingTool.Tests
@@ -113,6 +114,15 @@ namespace SV_SensorSettingTool.Tests
                 App.WaitUntil(f, () => App.Shown(f, "tabPageMaintenance3"));
                 App.Do(f, () =>
                 {
+                    // 空白禁止の時刻・IPアドレス・日時の欄は、空にするとエラー
+                    foreach (string name in new[] { "textBoxREC_Start_Time", "textBoxNWK_IP", "textBoxCFG_Last_Updated" })
+                    {
+                        CustomTextBox box = (CustomTextBox)App.Field(f, name);
+                        string text = box.Text, error;
+                        box.Text = "";
+                        Assert.False(box.InputCheck(out error), name);
+                        box.Text = text;
+                    }
                     ((TextBox)App.Field(f, "textBoxNTP_Server")).Text = "ntp.example.jp";
                     ((TextBox)App.Field(f, "textBoxREC_Start_Time")).Text = "06:30";
                     ((ComboBox)App.Field(f, "comboBoxSND_Cycle")).SelectedIndex = 1;

@@ -122,7 +122,7 @@ namespace SV_SensorSettingTool
             try
             {
                 // テキストファイルでは日本語が文字化けする為…。
-                using (Stream fs = new FileStream(csvFileName, FileMode.Create))
+                using (Stream fs = new FileStream(csvFileName, append ? FileMode.Append : FileMode.Create))
                 using (BinaryWriter bw = new BinaryWriter(fs))
                 {
                     for (int i = 0; i < Data.Count; ++i)
