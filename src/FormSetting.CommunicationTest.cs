@@ -464,8 +464,8 @@ namespace SV_SensorSettingTool
                 bool bethex = false;
                 if( amakerindex > 0 )
                 {
-                    labelTestMaker.Text = pcsMakerList[amakerindex].Items[INITIAL_VALUE_INDEX];
-                    if (int.Parse(pcsMakerList[amakerindex].Items[1]) != 0)
+                    labelTestMaker.Text = pcsMakerList[amakerindex].Items[(int)SV_COM0_CONF_MAKER.Name];
+                    if (int.Parse(pcsMakerList[amakerindex].Items[(int)Maker.EthExist]) != 0)
                     {
                         bethex = true;
                     }
@@ -493,7 +493,7 @@ namespace SV_SensorSettingTool
                                 case 1:
                                     {
                                         string station;
-                                        GetStation2Index(amakerindex, sv_com0_confFile.pcs_SettingData[2, j - 1].Station, out station);
+                                        GetStation2Index(amakerindex, sv_com0_confFile.pcs_SettingData[(int)EthDataIndex.eeth, j - 1].Station, out station);
                                         labelTextResult[ai].Text = station;
                                     }
                                     break;
@@ -501,7 +501,7 @@ namespace SV_SensorSettingTool
                                 case 2:
                                     {
                                         string kisyu;
-                                        GetKisyu2Index(amakerindex, sv_com0_confFile.pcs_SettingData[2, j - 1].Kisyu, out kisyu);
+                                        GetKisyu2Index(amakerindex, sv_com0_confFile.pcs_SettingData[(int)EthDataIndex.eeth, j - 1].Kisyu, out kisyu);
                                         labelTextResult[ai].Text = kisyu;
                                         if( bethex )
                                         {
@@ -518,7 +518,7 @@ namespace SV_SensorSettingTool
                                     {
                                         if (bethex)
                                         {
-                                            labelTextResult[ai].Text = sv_com0_confFile.pcs_SettingData[2, j - 1].Eth;
+                                            labelTextResult[ai].Text = sv_com0_confFile.pcs_SettingData[(int)EthDataIndex.eeth, j - 1].Eth;
                                         }
                                         else
                                         {

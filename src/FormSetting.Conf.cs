@@ -537,8 +537,8 @@ namespace SV_SensorSettingTool
         {
             try
             {
-                _tabPageManager.ChangeTabPageVisible(2, false);
-                _tabPageManager.ChangeTabPageVisible(1, true);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE3, false);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE2, true);
 
                 ((Control)sv_com0_confFile.confFile.objects[0, 0]).Select();
             }

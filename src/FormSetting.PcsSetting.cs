@@ -352,7 +352,7 @@ namespace SV_SensorSettingTool
                             {
                                 readString = "";
                                 // メーカー種別が0の時は、型式の項目2～10は省略できる。
-                                if (int.Parse(pcs_maker.Items[1]) != 0 || k < 2 || k > 10)
+                                if (int.Parse(pcs_maker.Items[(int)Maker.EthExist]) != 0 || k < 2 || k > 10)
                                 {
                                     string msg = string.Format("{0}の{1}が取得できません。({1})", key, TypeKeyNameArray[k]);
                                     Program.appLog.WriteLine(msg);
@@ -379,7 +379,7 @@ namespace SV_SensorSettingTool
                 comboBoxMaker.Items.Clear();
                 for (int i = 0; i < pcsMakerList.Count; i++)
                 {
-                    comboBoxMaker.Items.Add(pcsMakerList[i].Items[0]);
+                    comboBoxMaker.Items.Add(pcsMakerList[i].Items[(int)SV_COM0_CONF_MAKER.Name]);
                 }
 
                 comboBoxMaker.EndUpdate();
@@ -426,7 +426,7 @@ namespace SV_SensorSettingTool
                         pictureBoxPCS_Setting3.Visible = true;
                         labelPCS_Setting3.Visible = true;
                         labelPCS_Station_Type.Visible = true;
-                        if (int.Parse(pcsMakerList[comboBoxMaker.SelectedIndex].Items[1]) != 0)
+                        if (int.Parse(pcsMakerList[comboBoxMaker.SelectedIndex].Items[(int)Maker.EthExist]) != 0)
                         {
                             labelPCS_Eth.Visible = true;
                         }
@@ -444,7 +444,7 @@ namespace SV_SensorSettingTool
                             ComboBoxPCS_Type[i].DropDownWidth = 240 + 9 * 24 + 8 * (13 + 4) + 4 + 100;
                             ComboBoxPCS_Station[i].Visible = true;
 
-                            if (int.Parse(pcsMakerList[comboBoxMaker.SelectedIndex].Items[1]) != 0)
+                            if (int.Parse(pcsMakerList[comboBoxMaker.SelectedIndex].Items[(int)Maker.EthExist]) != 0)
                             {
                                 ComboBoxPCS_Type[i].Width = 480;
                                 TextBoxPCS_Eth[i].Visible = true;
@@ -477,7 +477,7 @@ namespace SV_SensorSettingTool
                     }
                 }
 
-                for (; i < 9; i++)
+                for (; i < PCS_MAX; i++)
                 {
                     LabelPCS_No[i].Visible = false;
                     ComboBoxPCS_Station[i].Visible = false;
@@ -500,7 +500,7 @@ namespace SV_SensorSettingTool
 
                 if (mbAdmin == false || sno != 0)
                 {
-                    if (sno > 0 && sno <= 9)
+                    if (sno > 0 && sno <= PCS_MAX)
                     {
                         comboBoxPCSn_StatusDisplay();
                     }
@@ -562,7 +562,7 @@ namespace SV_SensorSettingTool
 
                     for (j = 0; j < pcsMakerList[mkrIndex].pcsTypeList.Count; j++)
                     {
-                        ComboBoxPCS_Type[k].Items.Add(pcsMakerList[mkrIndex].pcsTypeList[j].Items[0]);
+                        ComboBoxPCS_Type[k].Items.Add(pcsMakerList[mkrIndex].pcsTypeList[j].Items[(int)Type.TypeName]);
                     }
                 }
 
@@ -577,7 +577,7 @@ namespace SV_SensorSettingTool
                     ComboBoxPCS_Type[k].Update();
                 }
 
-                if (mkrIndex == -1 || int.Parse(pcsMakerList[mkrIndex].Items[1]) == 0)
+                if (mkrIndex == -1 || int.Parse(pcsMakerList[mkrIndex].Items[(int)Maker.EthExist]) == 0)
                 {
                     k = 0;
                     for (; k < TextBoxPCS_Eth.Length; k++)
@@ -600,7 +600,7 @@ namespace SV_SensorSettingTool
             try
             {
                 int type_index = comboBoxPCS1_Type.SelectedIndex;
-                for (int i = 1; i < 9; i++)
+                for (int i = 1; i < PCS_MAX; i++)
                 {
                     if (ComboBoxPCS_Type[i].Items.Count > type_index)
                     {
@@ -649,8 +649,8 @@ namespace SV_SensorSettingTool
                     bool ret = pcs_SettingCheck();
                     if (ret == true)
                     {
-                        _tabPageManager.ChangeTabPageVisible(0, false);
-                        _tabPageManager.ChangeTabPageVisible(1, true);
+                        _tabPageManager.ChangeTabPageVisible(TABPAGE_PCS_SETTING, false);
+                        _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE2, true);
 
                         if (sv_com0_confFile.confFile.objects[0, 0] is TextBox)
                         {
@@ -709,8 +709,8 @@ namespace SV_SensorSettingTool
                     tabPagePCS.Text = "　PCS設定　";
                     buttonConfirm.Text = "確認";
                 }
-                _tabPageManager.ChangeTabPageVisible(0, true);
-                _tabPageManager.ChangeTabPageVisible(1, false);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_PCS_SETTING, true);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE2, false);
 
                 comboBoxPCSn.Select();
             }
@@ -725,8 +725,8 @@ namespace SV_SensorSettingTool
 
             try
             {
-                _tabPageManager.ChangeTabPageVisible(1, false);
-                _tabPageManager.ChangeTabPageVisible(2, true);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE2, false);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE3, true);
 
                 if (solarsystem_confFile.objects[1, 0] is TextBox)
                 {

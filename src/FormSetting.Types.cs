@@ -56,7 +56,7 @@ namespace SV_SensorSettingTool
         {
             public string PCSn;                 // PCSn
             public string PCS_Status;           // PCS_Status
-            public string[] PV = new string[9]; // PV
+            public string[] PV = new string[PCS_MAX]; // PV
 
             /// <summary> コンストラクタ </summary>
             public TestResult()
@@ -108,7 +108,7 @@ namespace SV_SensorSettingTool
             public int InitialIndex;
             public int DefaultIndex;
             public List<string> Items;
-            public string[] Value = new string[4];
+            public string[] Value = new string[MAX_VALUE_INDEX];
 
             /// <summary>
             /// 入力データ格納用アイテムクラス
@@ -119,7 +119,7 @@ namespace SV_SensorSettingTool
                 InitialIndex = -1;
                 DefaultIndex = -1;
                 Items = new List<string>();
-                for (int i = 0; i < 4; ++i)
+                for (int i = 0; i < MAX_VALUE_INDEX; ++i)
                 {
                     Value[i] = "";
                 }
@@ -163,7 +163,7 @@ namespace SV_SensorSettingTool
             public Sv_com0_ConfFile()
             {
                 MakerIndex = -1;
-                pcs_SettingData = new StationPCS_NoType[4, 9];
+                pcs_SettingData = new StationPCS_NoType[4, PCS_MAX];
                 confFile = new ConfFile();
             }
         }
@@ -200,14 +200,14 @@ namespace SV_SensorSettingTool
         /// </summary>
         class PcsMaker
         {
-            public string[] Items = new string[14];
+            public string[] Items = new string[MAKER_KEY_NAME_ARRAY_COUNT];
 
             /// <summary>
             /// パワコン種別情報格納用クラス
             /// </summary>
             public class PcsType
             {
-                public string[] Items = new string[11];
+                public string[] Items = new string[TYPE_KEY_NAME_ARRAY_COUNT];
             }
             public List<PcsType> pcsTypeList = new List<PcsType>();
 
@@ -425,7 +425,7 @@ namespace SV_SensorSettingTool
                     // conf単位でListを分ける
                     List<string> resultItem = new List<string>();
                     resultItem.Add(confFile.itemList[i].Name);
-                    resultItem.Add(confFile.itemList[i].Value[3]);
+                    resultItem.Add(confFile.itemList[i].Value[(int)DisplayIndex.Display]);
                     resultItem.Add("\n");
                     writeCsv.Add(resultItem);
                 }

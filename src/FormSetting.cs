@@ -105,11 +105,11 @@ namespace SV_SensorSettingTool
                 this.Text = this.Text + "（Ver." + ver.ToString() + "）";
 
                 _tabPageManager = new clsTabPageManager(tabControlSetting);
-                _tabPageManager.ChangeTabPageVisible(1, false);
-                _tabPageManager.ChangeTabPageVisible(2, false);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE2, false);
+                _tabPageManager.ChangeTabPageVisible(TABPAGE_MAINTENANCE3, false);
                 if (!mbAdmin)
                 {
-                    _tabPageManager.ChangeTabPageVisible(5, false);
+                    _tabPageManager.ChangeTabPageVisible(TABPAGE_SENSOR_CHANGE, false);
                 }
 
                 strErr += InitTabPagePCS();
@@ -258,16 +258,16 @@ namespace SV_SensorSettingTool
             string strErr = "";
             try
             {
-                strErr += EncodeID(sv_com0_confFile.confFile.itemList[(int)ConfID.id].Value[(int)DisplayIndex.NewData], 2, ref sv_com0_confFile.pcs_SettingData);
+                strErr += EncodeID(sv_com0_confFile.confFile.itemList[(int)ConfID.id].Value[(int)DisplayIndex.NewData], (int)EthDataIndex.eeth, ref sv_com0_confFile.pcs_SettingData);
                 //Eth設定
                 if (strErr == "")
                 {
-                    int nMaker = Kisyu2Maker(2);
+                    int nMaker = Kisyu2Maker((int)EthDataIndex.eeth);
 
                     sv_com0_confFile.MakerIndex = nMaker;
 
                     //IPアドレスボックスの初期値
-                    for (int nEth = 0; nEth < 9; nEth++)
+                    for (int nEth = 0; nEth < PCS_MAX; nEth++)
                     {
                         if (nMaker != -1 && int.Parse(pcsMakerList[nMaker].Items[(int)Maker.EthExist]) != 0)
                         {
