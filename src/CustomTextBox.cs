@@ -153,8 +153,7 @@ namespace Velravan.Windows.Forms
 					this.Text.Length != 0)
 				{
 					//通貨表記では先頭に¥が入る
-					int pos1;
-					pos1 = this.Text.IndexOf(@"\");
+					int pos1 = this.Text.IndexOf(@"\");
 
 					string strOlnyNum = string.Empty;
 					if (pos1 >= 0)
@@ -627,8 +626,7 @@ namespace Velravan.Windows.Forms
 
 				case InputCheckedKind.Currency:
 					{
-						int pos1;
-						pos1 = this.Text.IndexOf(@"\");
+						int pos1 = this.Text.IndexOf(@"\");
 
 						string strOlnyNum = string.Empty;
 						if (pos1 >= 0)
@@ -727,7 +725,7 @@ namespace Velravan.Windows.Forms
 
 					// コロンの数を調べる
 
-					int CommaCount = (hhmm.Length -(hhmm.Replace(":".ToString(), "")).Length );
+					int CommaCount = (hhmm.Length -(hhmm.Replace(":", "")).Length );
 
 					//コロンの数
 					if (CommaCount != 1)
@@ -831,7 +829,7 @@ namespace Velravan.Windows.Forms
 				{
 					// ドットの数を調べる
 
-					int DotCount = (ip.Length - (ip.Replace(".".ToString(), "")).Length);
+					int DotCount = (ip.Length - (ip.Replace(".", "")).Length);
 
 					//ドットの数
 					if (DotCount != 3)
@@ -890,7 +888,7 @@ namespace Velravan.Windows.Forms
 				{
 					// ドットの数を調べる
 
-					int DotCount = (ip.Length - (ip.Replace(".".ToString(), "")).Length);
+					int DotCount = (ip.Length - (ip.Replace(".", "")).Length);
 
 					//ドットの数
 					if (DotCount != 3)
@@ -908,7 +906,7 @@ namespace Velravan.Windows.Forms
 						if (Count == 3)
 						{
 							//ポート番号のチェック
-							DotCount = (str.Length - (str.Replace(":".ToString(), "")).Length);
+							DotCount = (str.Length - (str.Replace(":", "")).Length);
 
 							//コロンの数
 							if (DotCount > 1)

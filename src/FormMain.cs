@@ -315,7 +315,6 @@ namespace SV_SensorSettingTool
                 else
                 {
                     //＜【改】ＳＶセンサ：システム設定ファイル・ダウンロード＞
-                    new clsFileName();
                     srcfPath = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.solarsystem_system.ServerConf(), clsFileName.mInstance.solarsystem_system.DownLoadConf(), ref msg);
                     mSolarSystemCSV = utlCsv.ReadCsvData(srcfPath, '=');
                     if (msg != "" || mSolarSystemCSV.Count != 12)

@@ -562,7 +562,7 @@ namespace SV_SensorSettingTool
                                         }
                                         else
                                         {
-                                            labelTextResult[ai].Text = string.Format("－  kw");
+                                            labelTextResult[ai].Text = "－  kw";
                                         }                                        
                                     }
                                     break;

@@ -60,8 +60,7 @@ namespace SV_SensorSettingTool
                         }
                         else
                         {
-                            DialogResult rtn = DialogResult.Cancel;
-                            rtn = WaitDialog(clsFileName.mInstance.fw_complete.ServerDir(), clsFileName.mInstance.fw_complete.nameInfo(), clsFileName.mInstance.fw_request.nameReq(), "ファームウエア更新実行中", 1);
+                            DialogResult rtn = WaitDialog(clsFileName.mInstance.fw_complete.ServerDir(), clsFileName.mInstance.fw_complete.nameInfo(), clsFileName.mInstance.fw_request.nameReq(), "ファームウエア更新実行中", 1);
                             if (rtn == DialogResult.OK)
                             {
                                 Program.ftpAccessLog.WriteLine("ファームウエア更新失敗");
@@ -554,7 +553,6 @@ namespace SV_SensorSettingTool
 
                 int j = 0;
                 int k = 0;
-                k = 0;
                 for (; k < ComboBoxPCS_Type.Length; k++)
                 {
                     ComboBoxPCS_Type[k].BeginUpdate();

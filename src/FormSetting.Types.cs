@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using SV_SensorSettingTool;
 
 namespace SV_SensorSettingTool
 {
@@ -279,10 +278,9 @@ namespace SV_SensorSettingTool
 
                     // configファイルの整合性を確認
                     CsvFile csvIn = new CsvFile();
-                    List<List<string>> readCsv = new List<List<string>>();
 
                     // コンフィグファイルを取得
-                    readCsv = csvIn.ReadCsv(textBoxSensorChange_File.Text, '=');
+                    List<List<string>> readCsv = csvIn.ReadCsv(textBoxSensorChange_File.Text, '=');
 
                     #region コンフィグファイルが不正な場合
 

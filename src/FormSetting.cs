@@ -1,13 +1,10 @@
 using Velravan.Windows.Forms;
 using System;
-using System.CodeDom;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime;
 using System.Security;
 using System.Security.Permissions;
 using System.Windows.Forms;
@@ -330,12 +327,12 @@ namespace SV_SensorSettingTool
                                     if (strData != "\n")
                                     {
                                         //現在値について
-                                        if ((confFile.objects[ncsvGyo, 0] as Control) is TextBox ||
-                                            (confFile.objects[ncsvGyo, 0] as Control) is CustomTextBox)
+                                        if (confFile.objects[ncsvGyo, 0] is TextBox ||
+                                            confFile.objects[ncsvGyo, 0] is CustomTextBox)
                                         {
                                             confFile.itemList[ncsvGyo].Value[(int)DisplayIndex.NewData] = strData;
                                         }
-                                        else if ((confFile.objects[ncsvGyo, 0] as Control) is ComboBox)
+                                        else if (confFile.objects[ncsvGyo, 0] is ComboBox)
                                         {
                                             string strValue = strData.Trim();
                                             string strResult = "";
@@ -456,8 +453,7 @@ namespace SV_SensorSettingTool
             {
                 CsvFile clsCsvFile = new CsvFile();
                 int i = 0;
-                List<List<String>> tempPcsInfo = new List<List<string>>();
-                tempPcsInfo = clsCsvFile.ReadCsvData(GetData, '\0');
+                List<List<string>> tempPcsInfo = clsCsvFile.ReadCsvData(GetData, '\0');
 
                 if (tempPcsInfo.Count == 0)
                 {

@@ -144,8 +144,7 @@ namespace SV_SensorSettingTool
                                 }
                             }
 
-                            byte[] data;
-                            data = System.Text.Encoding.UTF8.GetBytes(line);
+                            byte[] data = System.Text.Encoding.UTF8.GetBytes(line);
                             bw.Write(data);
                             // デリミタ出力カウント
                             outputCount++;
