@@ -17,7 +17,7 @@ namespace Velravan.Windows.Forms
 	{
 		//入力チェック機能に関するプロパティ
 
-		/// <summary>How</summary>
+		/// <summary>checkedKindプロパティ</summary>
 
 		[Bindable(true)]
 		[Description("入力チェックの種類")]
@@ -31,7 +31,7 @@ namespace Velravan.Windows.Forms
 
 		//入力チェック機能に関するプロパティ
 
-		/// <summary>What</summary>
+		/// <summary>checkedTimingプロパティ</summary>
 
 		[Bindable(true)]
 		[Description("入力チェックの種類")]
@@ -155,16 +155,16 @@ namespace Velravan.Windows.Forms
 					//通貨表記では先頭に¥が入る
 					int pos1 = this.Text.IndexOf(@"\");
 
-					string strOlnyNum = string.Empty;
+					string strOnlyNum = string.Empty;
 					if (pos1 >= 0)
 					{
-						strOlnyNum = this.Text.Remove(pos1, 1).Replace(",", string.Empty);
+						strOnlyNum = this.Text.Remove(pos1, 1).Replace(",", string.Empty);
 					}
 					else
 					{
-						strOlnyNum = this.Text;
+						strOnlyNum = this.Text;
 					}
-					return int.Parse(strOlnyNum);
+					return int.Parse(strOnlyNum);
 				}
 				return 0;
 			}
@@ -628,18 +628,18 @@ namespace Velravan.Windows.Forms
 					{
 						int pos1 = this.Text.IndexOf(@"\");
 
-						string strOlnyNum = string.Empty;
+						string strOnlyNum = string.Empty;
 						if (pos1 >= 0)
 						{
-							strOlnyNum = this.Text.Remove(pos1, 1).Replace(",", string.Empty);
+							strOnlyNum = this.Text.Remove(pos1, 1).Replace(",", string.Empty);
 						}
 						else
 						{
-							strOlnyNum = this.Text;
+							strOnlyNum = this.Text;
 						}
 						Regex rg = new Regex("^[0-9]+$");
 
-						if (rg.IsMatch(strOlnyNum) == false)
+						if (rg.IsMatch(strOnlyNum) == false)
 						{
 							errorMessage = "通貨表記にしてください。";
 							isCheck = false;
@@ -725,10 +725,10 @@ namespace Velravan.Windows.Forms
 
 					// コロンの数を調べる
 
-					int CommaCount = (hhmm.Length -(hhmm.Replace(":", "")).Length );
+					int ColonCount = (hhmm.Length -(hhmm.Replace(":", "")).Length );
 
 					//コロンの数
-					if (CommaCount != 1)
+					if (ColonCount != 1)
 					{
 						return false;
 					}

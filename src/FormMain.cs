@@ -297,12 +297,12 @@ namespace SV_SensorSettingTool
                 }
 
                 //変数定義
-                string srcfPath = "";
+                string srcData = "";
                 CsvFile utlCsv = new CsvFile();
 
                 //＜【改】ＳＶセンサ：パワコン通信設定ファイル・ダウンロード＞
-                srcfPath = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.sv_com0_system.ServerConf(), clsFileName.mInstance.sv_com0_system.DownLoadConf(), ref msg);
-                mSvCom0CSV = utlCsv.ReadCsvData(srcfPath, '=');
+                srcData = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.sv_com0_system.ServerConf(), clsFileName.mInstance.sv_com0_system.DownLoadConf(), ref msg);
+                mSvCom0CSV = utlCsv.ReadCsvData(srcData, '=');
                 if (msg != "" || mSvCom0CSV.Count < 12 )
                 {
                    if (msg == "")
@@ -315,8 +315,8 @@ namespace SV_SensorSettingTool
                 else
                 {
                     //＜【改】ＳＶセンサ：システム設定ファイル・ダウンロード＞
-                    srcfPath = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.solarsystem_system.ServerConf(), clsFileName.mInstance.solarsystem_system.DownLoadConf(), ref msg);
-                    mSolarSystemCSV = utlCsv.ReadCsvData(srcfPath, '=');
+                    srcData = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.solarsystem_system.ServerConf(), clsFileName.mInstance.solarsystem_system.DownLoadConf(), ref msg);
+                    mSolarSystemCSV = utlCsv.ReadCsvData(srcData, '=');
                     if (msg != "" || mSolarSystemCSV.Count != 12)
                     {
                         if (msg == "")
@@ -328,8 +328,8 @@ namespace SV_SensorSettingTool
                     else
                     {
                         //＜【改】ＳＶセンサ：サーバ通信設定ファイル・ダウンロード＞
-                        srcfPath = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.system_system.ServerConf(), clsFileName.mInstance.system_system.DownLoadConf(), ref msg);
-                        mSystemCSV = utlCsv.ReadCsvData(srcfPath, '=');
+                        srcData = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.system_system.ServerConf(), clsFileName.mInstance.system_system.DownLoadConf(), ref msg);
+                        mSystemCSV = utlCsv.ReadCsvData(srcData, '=');
                         if (msg != "" || mSystemCSV.Count != 11)
                         {
                             if (msg == "")

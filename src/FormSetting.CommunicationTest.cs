@@ -271,7 +271,7 @@ namespace SV_SensorSettingTool
             }
         }
 
-        private string InitTabPagecCommunicationTest()
+        private string InitTabPageCommunicationTest()
         {
             string aret = "";
             try
@@ -296,13 +296,13 @@ namespace SV_SensorSettingTool
                 string aerr = "";
 
                 string[] list;
-                string aLocalFile = "";
-                string aNowDate = "";
+                string aData = "";
+                string aResultRaw = "";
                 string aRet = "";
                 CsvFile acsv = new CsvFile();
-                int ac0 = 0;
-                int ac1 = 0;
-                List<List<string>> at = new List<List<string>>();
+                int aRow = 0;
+                int aCol = 0;
+                List<List<string>> aCsvData = new List<List<string>>();
                 test_resultDisplayVisible();
                 buttonTest.Enabled = false;
                 // サーバーへ制御用FTP接続
@@ -335,16 +335,16 @@ namespace SV_SensorSettingTool
                         else
                         {
                             // テスト結果ファイルを取得する
-                            aLocalFile = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.test_result.ServerRes(), clsFileName.mInstance.test_result.DownLoadRes(), ref aerr);
+                            aData = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.test_result.ServerRes(), clsFileName.mInstance.test_result.DownLoadRes(), ref aerr);
                             if (aerr != "")
                             {
                                 aerr = "データ送信テスト結果ファイルの取得に失敗しました。\r\n(" + aerr + ")";
                             }
                             else
                             {
-                                infoCheck(aLocalFile, ref aNowDate, ref aRet);
-                                labelResult3.Text = aNowDate;
-                                if (aRet != "" || aNowDate != "OK")
+                                infoCheck(aData, ref aResultRaw, ref aRet);
+                                labelResult3.Text = aResultRaw;
+                                if (aRet != "" || aResultRaw != "OK")
                                 {
                                     aerr = "データ送信テスト" + aRet;
                                 }
@@ -362,7 +362,7 @@ namespace SV_SensorSettingTool
                                     {
                                         // 最終更新された最新ファイルを対象にデータを取得
                                         string aDstFile = list.Last();
-                                        aLocalFile = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.test_result.ServerDir() + aDstFile, clsFileName.mInstance.test_result.DownLoadRes() + aDstFile, ref aerr);
+                                        aData = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.test_result.ServerDir() + aDstFile, clsFileName.mInstance.test_result.DownLoadRes() + aDstFile, ref aerr);
                                         if (aerr != "")
                                         {
                                             aerr = "瞬時値ファイルの取得に失敗しました。\r\n(" + aerr + ")";
@@ -370,37 +370,37 @@ namespace SV_SensorSettingTool
                                         else
                                         {
                                             //読込
-                                            at = acsv.ReadCsvData(aLocalFile, ',');
-                                            for (ac0 = 0; ac0 < at.Count; ac0++)
+                                            aCsvData = acsv.ReadCsvData(aData, ',');
+                                            for (aRow = 0; aRow < aCsvData.Count; aRow++)
                                             {
-                                                ac1 = 0;
-                                                foreach (string s in at[ac0])
+                                                aCol = 0;
+                                                foreach (string s in aCsvData[aRow])
                                                 {
-                                                    if (ac0 == 1)
+                                                    if (aRow == 1)
                                                     {
-                                                        if (ac1 == 0)
+                                                        if (aCol == 0)
                                                         {
                                                             // 台数
                                                             testResult.PCSn = s;
                                                         }
                                                     }
-                                                    else if (ac0 == 2)
+                                                    else if (aRow == 2)
                                                     {
                                                         // 瞬時値
-                                                        if (4 <= ac1 && ac1 < 13)
+                                                        if (4 <= aCol && aCol < 13)
                                                         {
-                                                            testResult.PV[ac1 - 4] = s;
+                                                            testResult.PV[aCol - 4] = s;
                                                         }
                                                     }
-                                                    else if (ac0 == 3)
+                                                    else if (aRow == 3)
                                                     {
-                                                        if (ac1 == 0)
+                                                        if (aCol == 0)
                                                         {
                                                             // PCSステータス
                                                             testResult.PCS_Status = s;
                                                         }
                                                     }
-                                                    ac1++;
+                                                    aCol++;
                                                 }
                                             }
                                         }
@@ -686,13 +686,13 @@ namespace SV_SensorSettingTool
                     }
                     else
                     {
-                        string fstr = fname.Substring(6, 1) + "." + fname.Substring(8, 1) + fname.Substring(10, 1);
-                        string str = labelFW_Version.Text.Substring(0, 4);
-                        int xx = str.CompareTo(fstr);
-                        if (xx > 0)
+                        string fileVersion = fname.Substring(6, 1) + "." + fname.Substring(8, 1) + fname.Substring(10, 1);
+                        string sensorVersion = labelFW_Version.Text.Substring(0, 4);
+                        int compare = sensorVersion.CompareTo(fileVersion);
+                        if (compare > 0)
                         {
                             string amsg = string.Format(
-                            "バージョン({0})から古いバージョン({1})のファームウエアファイルは選択できません。", str, fstr);
+                            "バージョン({0})から古いバージョン({1})のファームウエアファイルは選択できません。", sensorVersion, fileVersion);
                             Program.appLog.WriteLine(amsg);
                             // トップモスト
                             FormFunction.mInstance.TopMostMessageBox(amsg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

@@ -478,14 +478,14 @@ namespace SV_SensorSettingTool
                         else
                         {
                             // 結果ファイルを取得する
-                            string aLocalFile = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.config_result.ServerRes(), clsFileName.mInstance.config_result.DownLoadRes(), ref aerr);
+                            string aData = clsFtpTool.mInstance.GetFtpFile(clsFileName.mInstance.config_result.ServerRes(), clsFileName.mInstance.config_result.DownLoadRes(), ref aerr);
                             if (aerr != "")
                             {
                                 aerr = "コンフィグ更新結果ファイルの取得に失敗しました。\r\n(" + aerr + ")";
                             }
                             else
                             {
-                                string aResult = infoCheck(aLocalFile, ref aRaw, ref aRet);
+                                string aResult = infoCheck(aData, ref aRaw, ref aRet);
                                 if (aRaw != "OK")
                                 {
                                     aerr = "コンフィグ更新" + aResult;

@@ -13,9 +13,9 @@ namespace SV_SensorSettingTool
 {
     public partial class FormSetting : Form
     {
-        #region 諸緒言システムメッセージ確認テストタブ関係
+        #region 通信テストタブ関係
 
-        #region システムメッセージ確認テスト変数・定数
+        #region 通信テスト変数・定数
         private TestResult testResult = new TestResult();
         private tTestControl[] testControl = new tTestControl[] {
                                                 new tTestControl(62 , ContentAlignment.MiddleCenter, "PCS"   ),
@@ -30,7 +30,7 @@ namespace SV_SensorSettingTool
         List<Label> labelTextResult = new List<Label>();
         #endregion
 
-        #endregion システムメッセージ確認テストタブ関係
+        #endregion 通信テストタブ関係
 
         #region 各種コンフィグファイル
         private Sv_com0_ConfFile sv_com0_confFile = new Sv_com0_ConfFile();
@@ -110,7 +110,7 @@ namespace SV_SensorSettingTool
                 }
 
                 strErr += InitTabPagePCS();
-                strErr += InitTabPagecCommunicationTest();
+                strErr += InitTabPageCommunicationTest();
                 strErr += InitTabPageFW_Update();
                 strErr += InitTabPageSensorChange();
                 if (strErr != "")
@@ -453,20 +453,20 @@ namespace SV_SensorSettingTool
             {
                 CsvFile clsCsvFile = new CsvFile();
                 int i = 0;
-                List<List<string>> tempPcsInfo = clsCsvFile.ReadCsvData(GetData, '\0');
+                List<List<string>> resultData = clsCsvFile.ReadCsvData(GetData, '\0');
 
-                if (tempPcsInfo.Count == 0)
+                if (resultData.Count == 0)
                 {
                     errMsg = "結果ファイルに結果が格納されておりません。";
                 }
                 else
                 {
-                    for (i = 0; i < tempPcsInfo.Count; i++)
+                    for (i = 0; i < resultData.Count; i++)
                     {
-                        foreach (string strData in tempPcsInfo[i])
+                        foreach (string strData in resultData[i])
                         {
                             strResult = strData;
-                            i = tempPcsInfo.Count;      // 1行のみの結果格納のため、
+                            i = resultData.Count;      // 1行のみの結果格納のため、
                             break;
                         }
                     }
