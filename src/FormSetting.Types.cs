@@ -300,7 +300,7 @@ namespace SV_SensorSettingTool
                         int i = 0;
 
                         // [55行] のうちの 配列数「0～10」の要素をインスタンス化
-                        for (i = 0; i < TYPE_KEY_NAME_ARRAY_COUNT; i++)
+                        for (i = 0; i < 11; i++)
                         {
                             readCsv0.Add(readCsv[i]);
                         }

@@ -69,8 +69,7 @@ namespace SV_SensorSettingTool
                         {
                             appLog.WriteLine(msg);
 
-                            FormFunction frmFunc = FormFunction.mInstance;
-                            frmFunc.TopMostMessageBox(msg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            FormFunction.mInstance.TopMostMessageBox(msg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
                         else
                         {
@@ -91,8 +90,7 @@ namespace SV_SensorSettingTool
                         string errmsg = "複数の起動はできません。";
 
                         //＜【改】エラーメッセージ表示＞
-                        FormFunction frmFunc = FormFunction.mInstance;
-                        frmFunc.TopMostMessageBox(errmsg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        FormFunction.mInstance.TopMostMessageBox(errmsg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
             }
@@ -104,8 +102,7 @@ namespace SV_SensorSettingTool
                                 ex.Message);
                 appLog.WriteLine(errmsg);
 
-                FormFunction frmFunc = FormFunction.mInstance;
-                frmFunc.TopMostMessageBox(errmsg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                FormFunction.mInstance.TopMostMessageBox(errmsg, "ＳＶセンサ設定ツール", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
             //ログ終了
