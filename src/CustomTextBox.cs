@@ -92,7 +92,7 @@ namespace Velravan.Windows.Forms
 		[Bindable(true)]
 		[Description("小数点以下の桁数\nInputCheckedがDecimalのときのみ")]
 		[Category("追加プロパティ 入力制限")]
-		[DefaultValue(true)]
+		[DefaultValue(0)]
 		public int DecimalPlace
 		{
 			get { return this.decimalPlace; }
@@ -120,7 +120,7 @@ namespace Velravan.Windows.Forms
 		[Bindable(true)]
 		[Description("入力上限値\nUsedLimitが有効かつInputCheckedがDecimalのときのみ")]
 		[Category("追加プロパティ 入力制限")]
-		[DefaultValue(true)]
+		[DefaultValue(typeof(decimal), "0")]
 		public decimal MaxValue
 		{
 			get { return this.maxValue; }
@@ -134,7 +134,7 @@ namespace Velravan.Windows.Forms
 		[Bindable(true)]
 		[Description("入力下限値\nUsedLimitが有効かつInputCheckedがDecimalのときのみ")]
 		[Category("追加プロパティ 入力制限")]
-		[DefaultValue(true)]
+		[DefaultValue(typeof(decimal), "0")]
 		public decimal MinValue
 		{
 			get { return this.minValue; }
@@ -232,9 +232,13 @@ namespace Velravan.Windows.Forms
 			if (this.CheckedKind == InputCheckedKind.Currency  &&
 				this.Text.Length != 0)
 			{
-				//通貨表記に
+				//通貨表記に（数値にできない場合はそのまま）
 
-				this.Text = Convert.ToInt32(this.Text).ToString("C");
+				int value;
+				if (int.TryParse(this.Text, out value))
+				{
+					this.Text = value.ToString("C");
+				}
 			}
 			base.OnLeave(e);
 		}
@@ -264,9 +268,9 @@ namespace Velravan.Windows.Forms
 			{
 				// 通貨の場合
 
-				// 入力文字が数字かバックスペース以外なら破棄
+				// 入力文字が数字か制御文字（バックスペース・コピー・貼り付けなど）以外なら破棄
 				if ((('0' <= e.KeyChar && e.KeyChar <= '9') == false &&
-					(e.KeyChar == '\b') == false))
+					char.IsControl(e.KeyChar) == false))
 				{
 					// true → e.Handled = true; とする。
 
@@ -277,7 +281,7 @@ namespace Velravan.Windows.Forms
 			{
 				// 整数の場合
 
-				// 入力文字が数字かバックスペース以外なら破棄
+				// 入力文字が数字か制御文字（バックスペース・コピー・貼り付けなど）以外なら破棄
 
 				//マイナスの場合
 				if (true == this.allowMinus && e.KeyChar == '-')
@@ -294,7 +298,7 @@ namespace Velravan.Windows.Forms
 					}
 				}
 				else if ((('0' <= e.KeyChar && e.KeyChar <= '9') == false &&
-					(e.KeyChar == '\b') == false))
+					char.IsControl(e.KeyChar) == false))
 				{
 					// true → e.Handled = true; とする。
 
@@ -350,8 +354,8 @@ namespace Velravan.Windows.Forms
 				}
 				else if (e.KeyChar < '0' || '9' < e.KeyChar)
 				{
-					// バックスペースかどうか確認
-					if (e.KeyChar != '\b')
+					// 制御文字（バックスペース・コピー・貼り付けなど）かどうか確認
+					if (char.IsControl(e.KeyChar) == false)
 					{
 						e.Handled = true;
 					}
@@ -478,7 +482,7 @@ namespace Velravan.Windows.Forms
 					}
 				case InputCheckedKind.FullSizeKatakana:
 					{
-						Regex rg = new Regex(@"^[ァ-ヴ!ー]+$");
+						Regex rg = new Regex(@"^[ァ-ヴー]+$");
 
 						if (rg.IsMatch(this.Text) == false)
 						{
@@ -508,7 +512,7 @@ namespace Velravan.Windows.Forms
 
 				case InputCheckedKind.Hiragana:
 					{
-						Regex rg = new Regex(@"^[ぁ-ん!ー]+$");
+						Regex rg = new Regex(@"^[ぁ-んー]+$");
 
 						if (rg.IsMatch(this.Text) == false)
 						{
@@ -928,6 +932,12 @@ namespace Velravan.Windows.Forms
 										int.Parse(strPort);
 									}
 									catch
+									{
+										return false;
+									}
+									//0～65535の範囲にあるか確認
+									if (int.Parse(strPort) < 0 ||
+										int.Parse(strPort) > 65535)
 									{
 										return false;
 									}

@@ -94,6 +94,8 @@ namespace SV_SensorSettingTool
 				if (this.mainPing != null)
 				{
 					this.mainPing.SendAsyncCancel();
+					this.mainPing.PingCompleted -= new PingCompletedEventHandler(this.Ping_PingCompleted);
+					this.mainPing.Dispose();
 				}
 			}
 			catch (Exception except)

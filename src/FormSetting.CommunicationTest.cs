@@ -435,6 +435,7 @@ namespace SV_SensorSettingTool
             catch (Exception se)
             {
                 Program.appLog.WriteLine(se.ToString());
+                FormFunction.mInstance.TopMostMessageBox("通信テストに失敗しました。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             finally
             {
@@ -702,6 +703,10 @@ namespace SV_SensorSettingTool
                     if (textBoxFW_File.Text != "")
                     {
                         buttonFW_UpdateExecute.Enabled = true;
+                    }
+                    else
+                    {
+                        buttonFW_UpdateExecute.Enabled = false;
                     }
                 }
                 dialog.Dispose();

@@ -422,6 +422,8 @@ namespace SV_SensorSettingTool
             catch (Exception ex)
             {
                 Program.appLog.WriteLine(ex.ToString());
+                // 書き込めなかったconfファイルは送信しない
+                throw;
             }
         }
 

@@ -145,6 +145,7 @@ namespace SV_SensorSettingTool
             {
                 Program.appLog.WriteLine(ex.ToString());
                 buttonTest.Visible = true;
+                FormFunction.mInstance.TopMostMessageBox("ＦＷアップデートに失敗しました。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
             finally
             {
@@ -668,6 +669,8 @@ namespace SV_SensorSettingTool
             catch (Exception ex)
             {
                 Program.appLog.WriteLine(ex.ToString());
+                // confファイルを書き込めなかった場合
+                FormFunction.mInstance.TopMostMessageBox("コンフィグ更新に失敗しました。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
 

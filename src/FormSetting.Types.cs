@@ -352,6 +352,7 @@ namespace SV_SensorSettingTool
                         Program.appLog.WriteLine(message);
                         FormFunction.mInstance.TopMostMessageBox(message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         textBoxSensorChange_File.Text = "";
+                        buttonSensorChangeExecute.Enabled = false;
                     }
                 }
 
@@ -392,7 +393,7 @@ namespace SV_SensorSettingTool
             catch (Exception ex)
             {
                 Program.appLog.WriteLine(ex.ToString());
-
+                FormFunction.mInstance.TopMostMessageBox("コンフィグ更新に失敗しました。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             finally
             {
@@ -435,6 +436,8 @@ namespace SV_SensorSettingTool
             catch (Exception e)
             {
                 Program.appLog.WriteLine(e.ToString());
+                // 書き込めなかったconfファイルは送信しない
+                throw;
             }
 
         }

@@ -51,6 +51,10 @@ namespace SV_SensorSettingTool
                                     msg = "起動方法を確認してください。";
                                 }
                             }
+                            else
+                            {
+                                msg = "起動方法を確認してください。";
+                            }
                         }
 
                         //ログ開始

@@ -122,6 +122,10 @@ namespace SV_SensorSettingTool
                     {
                         msg += Error(serverDir + name, ex);
                     }
+                    if (res != null)
+                    {
+                        res.Close();
+                    }
                 }
                 catch (Exception ex)
                 {

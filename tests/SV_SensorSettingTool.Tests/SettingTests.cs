@@ -76,7 +76,7 @@ namespace SV_SensorSettingTool.Tests
             using (App app = new App("-normal"))
             {
                 FormSetting f = app.OpenSetting();
-                foreach (string eth2 in new[] { "", "192.168.1:502" })
+                foreach (string eth2 in new[] { "", "192.168.1:502", "192.168.1.12:70000" })
                 {
                     EnterTwoEthernetPcs(f, eth2);
                     App.Click(f, "buttonConfirm");
@@ -123,6 +123,10 @@ namespace SV_SensorSettingTool.Tests
                         Assert.False(box.InputCheck(out error), name);
                         box.Text = text;
                     }
+                    // 数値欄でもコピー・貼り付けなどの制御文字は破棄しない
+                    KeyPressEventArgs paste = new KeyPressEventArgs('\x16');
+                    typeof(CustomTextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(App.Field(f, "textBoxRTY_File_Max"), new object[] { paste });
+                    Assert.False(paste.Handled);
                     ((TextBox)App.Field(f, "textBoxNTP_Server")).Text = "ntp.example.jp";
                     ((TextBox)App.Field(f, "textBoxREC_Start_Time")).Text = "06:30";
                     ((ComboBox)App.Field(f, "comboBoxSND_Cycle")).SelectedIndex = 1;

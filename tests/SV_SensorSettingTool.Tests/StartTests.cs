@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace SV_SensorSettingTool.Tests
@@ -14,10 +15,13 @@ namespace SV_SensorSettingTool.Tests
                 Assert.Equal("単独では起動できません。\r\n起動方法を確認してください。", App.Answer());
                 Assert.True(app.Ended());
             }
-            using (App app = new App("-other"))
+            foreach (string arg in new[] { "-other", "-normal=1" })
             {
-                Assert.Equal("起動方法を確認してください。", App.Answer());
-                Assert.True(app.Ended());
+                using (App app = new App(arg))
+                {
+                    Assert.Equal("起動方法を確認してください。", App.Answer());
+                    Assert.True(app.Ended());
+                }
             }
             using (App app = new App("-admin"))
             {
@@ -32,6 +36,23 @@ namespace SV_SensorSettingTool.Tests
 
                 Assert.True(app.End(main));
                 Assert.False(File.Exists(FormMain.SETTING_FILE));
+            }
+
+            // 暗号化設定ファイルが壊れていれば、途中まで復号した設定ファイルは残さない
+            byte[] enc = File.ReadAllBytes(FormMain.ENC_SETTING_FILE);
+            File.WriteAllBytes(FormMain.ENC_SETTING_FILE, enc.Take(enc.Length - 1).ToArray());
+            try
+            {
+                using (App app = new App("-normal"))
+                {
+                    FormMain main = App.WaitForm<FormMain>();
+                    Assert.False(File.Exists(FormMain.SETTING_FILE));
+                    Assert.True(app.End(main));
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(FormMain.ENC_SETTING_FILE, enc);
             }
         }
     }

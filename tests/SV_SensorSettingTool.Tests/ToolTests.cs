@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,6 +29,21 @@ namespace SV_SensorSettingTool.Tests
                 string[] row3 = (string[])f.Invoke((Func<string[]>)(() => new[] { 3, 13, 23, 43, 53 }.Select(i => cells[i].Text).ToArray()));
                 Assert.Equal(new[] { "PCS3", "3", "ＰＶ-A55（5.5kW）", "正常", "4.5 kw" }, row3);
                 Assert.False((bool)f.Invoke((Func<bool>)(() => cells[4].Visible || cells[31].Visible)));
+
+                // 瞬時値ファイルが無ければ失敗を知らせる
+                bool done = false;
+                Thread remover = new Thread(() =>
+                {
+                    while (!done)
+                    {
+                        Array.ForEach(Directory.GetFiles(Path.Combine(sensor.Work, "test"), "*.csv"), File.Delete);
+                        Thread.Sleep(1);
+                    }
+                });
+                remover.Start();
+                App.Click(f, "buttonTest");
+                Assert.Equal("通信テストに失敗しました。", App.Answer());
+                done = true;
 
                 sensor.Write("system/sv_com0.conf", sensor.Read("system/sv_com0.conf").Replace("ID=1:10,2:10,3:11", "ID="));
                 App.Click(f, "buttonTest");
@@ -66,6 +82,10 @@ namespace SV_SensorSettingTool.Tests
                 App.WaitUntil(f, () => ((Button)App.Field(f, "buttonFW_UpdateExecute")).Enabled);
                 App.Click(f, "buttonFW_UpdateExecute");
                 Assert.Equal("ＦＷアップデートに失敗しました。", App.Answer());
+                // 不正なファイルを選び直すと実行できない
+                Choose(f, "buttonFileDialog", "firm_v1_2_0.bin");
+                App.Answer();
+                Assert.False(App.Get<Button>(f, "buttonFW_UpdateExecute").Enabled);
 
                 Choose(f, "buttonFileDialog", "firm_v9_9_9.bin");
                 App.WaitUntil(f, () => App.Text(f, "textBoxFW_File").EndsWith("firm_v9_9_9.bin"));
@@ -127,6 +147,21 @@ namespace SV_SensorSettingTool.Tests
 
                     Choose(f, "buttonSensorChangeFileDialog", "change.conf");
                     App.WaitUntil(f, () => ((Button)App.Field(f, "buttonSensorChangeExecute")).Enabled);
+                    Choose(f, "buttonSensorChangeFileDialog", "short.conf");
+                    App.Answer();
+                    Assert.False(App.Get<Button>(f, "buttonSensorChangeExecute").Enabled);
+                    Choose(f, "buttonSensorChangeFileDialog", "change.conf");
+                    App.WaitUntil(f, () => ((Button)App.Field(f, "buttonSensorChangeExecute")).Enabled);
+
+                    // confファイルを書き込めなければ送信しない（書込み中の読み取りのみ許す）
+                    string local = clsFileName.mInstance.sv_com0.UpLoadConf();
+                    File.WriteAllText(local, "ID=9:99\n");
+                    using (new FileStream(local, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        App.Click(f, "buttonSensorChangeExecute");
+                        Assert.Equal("コンフィグ更新に失敗しました。", App.Answer());
+                    }
+                    Assert.DoesNotContain("ID=9:99", sensor.Read("system/sv_com0.conf"));
                     App.Click(f, "buttonSensorChangeExecute");
                     App.WaitUntil(f, () => App.Selected(f, "tabPageCommunicateTest"));
                     Assert.Contains("NTP_Server=ntp.change.jp\n", sensor.Read("system/solarsystem.conf"));

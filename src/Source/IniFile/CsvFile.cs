@@ -155,6 +155,8 @@ namespace SV_SensorSettingTool
             catch (Exception e)
             {
                 Program.appLog.WriteLine(e.ToString());
+                // 書き込めなかったことを呼び出し元へ伝える
+                throw;
             }
         }
         #endregion

@@ -52,6 +52,8 @@ namespace SV_SensorSettingTool
             catch (Exception ex)
             {
                 Program.appLog.WriteLine(ex.ToString());
+                // 復号できなかった（途中まで書かれた、または前回の）設定ファイルは使わない
+                DeleteFile(FormMain.SETTING_FILE);
             }
         }
 
