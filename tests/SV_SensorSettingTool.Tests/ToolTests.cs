@@ -31,19 +31,20 @@ namespace SV_SensorSettingTool.Tests
                 Assert.False((bool)f.Invoke((Func<bool>)(() => cells[4].Visible || cells[31].Visible)));
 
                 // 瞬時値ファイルが無ければ失敗を知らせる
-                bool done = false;
+                ManualResetEvent done = new ManualResetEvent(false);
                 Thread remover = new Thread(() =>
                 {
-                    while (!done)
+                    while (!done.WaitOne(1))
                     {
                         Array.ForEach(Directory.GetFiles(Path.Combine(sensor.Work, "test"), "*.csv"), File.Delete);
-                        Thread.Sleep(1);
                     }
                 });
+                remover.IsBackground = true;
                 remover.Start();
                 App.Click(f, "buttonTest");
                 Assert.Equal("通信テストに失敗しました。", App.Answer());
-                done = true;
+                done.Set();
+                remover.Join();
 
                 sensor.Write("system/sv_com0.conf", sensor.Read("system/sv_com0.conf").Replace("ID=1:10,2:10,3:11", "ID="));
                 App.Click(f, "buttonTest");
