@@ -1565,7 +1565,7 @@ namespace SV_SensorSettingTool
             this.textBoxRTY_File_Max.Name = "textBoxRTY_File_Max";
             this.textBoxRTY_File_Max.Size = new System.Drawing.Size(286, 42);
             this.textBoxRTY_File_Max.TabIndex = 18;
-            this.textBoxRTY_File_Max.UsedLimit = true;
+            this.textBoxRTY_File_Max.UsedLimit = false;
             // labelCFG_Get_URL
             this.labelCFG_Get_URL.Font = new System.Drawing.Font("メイリオ", 13.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.labelCFG_Get_URL.Location = new System.Drawing.Point(668, 343);

@@ -123,6 +123,9 @@ namespace SV_SensorSettingTool.Tests
                         Assert.False(box.InputCheck(out error), name);
                         box.Text = text;
                     }
+                    // 再送コンフィグ上限数は読み込んだ値(10)のまま入力チェックを通る
+                    string rtyError;
+                    Assert.True(((CustomTextBox)App.Field(f, "textBoxRTY_File_Max")).InputCheck(out rtyError), rtyError);
                     // 数値欄でもコピー・貼り付けなどの制御文字は破棄しない
                     KeyPressEventArgs paste = new KeyPressEventArgs('\x16');
                     typeof(CustomTextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(App.Field(f, "textBoxRTY_File_Max"), new object[] { paste });
